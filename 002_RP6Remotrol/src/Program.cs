@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using ArgumentsLibrary;
 using DiamondFramework;
@@ -40,7 +41,7 @@ namespace RP6Remotrol
                 }
             }
 
-            StartLogging();
+            Initialize();
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
@@ -53,8 +54,12 @@ namespace RP6Remotrol
         /// Registers the program log box's logger and the log file in the program's folder, with
         /// the saved level and upload choice.
         /// </summary>
-        internal static void StartLogging()
+        internal static void Initialize()
         {
+            // Every command waits and resends on a pool thread; Mono's pool starts with one
+            // thread a core and grows slowly, which would hold the commands back.
+            ThreadPool.SetMinThreads(32, 32);
+
             LogFramework.RegisterLogger("gui", new GUILogger());
             LogFramework.RegisterLogger("file", new FileLogger(Path.Combine(FileSystem.ApplicationFolder, "RP6Remotrol.log"))
             {

@@ -1,5 +1,6 @@
 #region Using Directives
 
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -20,6 +21,7 @@ namespace RP6Remotrol.RP6Library {
         private static volatile int ReceivedID;
         private static volatile bool AbortTask;
         private static volatile Task SendTask;
+        private static Task EnqueueTask = Task.FromResult( 0 );
         private bool CanAbortCurrentTask;
 
         #endregion
@@ -105,6 +107,7 @@ namespace RP6Remotrol.RP6Library {
         /// <param name="canAbort">
         /// if set to <c>true</c> [can abort].
         /// </param>
+        [MethodImpl( MethodImplOptions.Synchronized )]
         public void EnqueueCommand( RP6Command cmd, bool canAbort ) {
             // Commands are dropped without notice while the port is timed out.
             if ( RP6PortWrapper.IsTimeOut ) {
@@ -113,9 +116,9 @@ namespace RP6Remotrol.RP6Library {
 
             Logger.LogFramework.AddLog( "Trying to start command: " + cmd, false, Logger.LogType.Debug, 3 );
             // This returns at once. Waiting for the old worker and starting the new one happen on
-            // a pool thread.
-            Task.Factory.StartNew(
-                () => {
+            // a pool thread, after the commands enqueued before, so only one worker runs.
+            EnqueueTask = EnqueueTask.ContinueWith(
+                _ => {
                     var counter = 0;
                     // Polls every 10 ms. After about 1000 polls (roughly 10 s), an abortable
                     // worker that is still running is left behind, while a non-abortable one
@@ -152,10 +155,12 @@ namespace RP6Remotrol.RP6Library {
                     Logger.LogFramework.AddLog( "No task running anymore...", false, Logger.LogType.Debug, 4 );
 
                     // This waits until the old worker has consumed the abort flag, so the new
-                    // worker does not see a stale abort and quit at once.
-                    while ( AbortTask ) {
+                    // worker does not see a stale abort and quit at once. A flag set just after
+                    // the old worker finished has no worker left to consume it, so it is cleared.
+                    while ( AbortTask && !SendTask.IsCompleted ) {
                         Thread.Sleep( 5 );
                     }
+                    AbortTask = false;
 
                     Logger.LogFramework.AddLog( "Starting new Task!", false, Logger.LogType.Debug, 4 );
 

@@ -75,7 +75,7 @@ namespace RP6Remotrol.RP6Library
 
         public static void SetLEDs(int board, byte leds)
         {
-            Send(RP6CMDs.SetLED, true, board, leds);
+            Send(RP6CMDs.SetLED, false, board, leds);
         }
 
         public static void SetServoPosition(int board, int servo, int value)
@@ -108,7 +108,7 @@ namespace RP6Remotrol.RP6Library
 
         public static void SetFirmwareSendStatus(bool enabled)
         {
-            Send(RP6CMDs.SetFimrwareSendStatus, true, enabled ? 1 : 0);
+            Send(RP6CMDs.SetFimrwareSendStatus, false, enabled ? 1 : 0);
         }
 
         public static void SetRP6ACSPowerLevel(int level)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Threading;
-using System.Threading.Tasks;
 
 namespace RP6Remotrol.RP6Library
 {
@@ -17,11 +16,12 @@ namespace RP6Remotrol.RP6Library
         private static readonly Random Noise = new Random();
         private static readonly HashSet<Features> EnabledFeatures = new HashSet<Features>();
         private static RP6EmulatorPort Port;
-        private static Timer SendTimer;
+        private static SynchronizationContext Context;
+        private static Thread SendThread;
         private static int TransfersPerSecond;
         private static bool FirmwareSendStatus;
         private static bool TestRunning;
-        private static string LastCommand;
+        private static readonly System.Diagnostics.Stopwatch FirmwareWatch = new System.Diagnostics.Stopwatch();
         private static int SpeedLeft, SpeedRight, ACSPower;
 
         public static string MODEL = "RP6 Emulator";
@@ -53,6 +53,8 @@ namespace RP6Remotrol.RP6Library
                 Port.OpenChanged -= Port_OpenChanged;
             }
             Port = (RP6EmulatorPort)port;
+            // The windows hear of each command on the thread that initialized the emulator.
+            Context = SynchronizationContext.Current ?? new SynchronizationContext();
             Port.CommandWritten += Execute;
             Port.OpenChanged += Port_OpenChanged;
         }
@@ -61,11 +63,6 @@ namespace RP6Remotrol.RP6Library
         {
             lock (StateLock)
             {
-                if (SendTimer != null)
-                {
-                    SendTimer.Dispose();
-                    SendTimer = null;
-                }
                 if (open)
                 {
                     EnabledFeatures.Clear();
@@ -75,14 +72,26 @@ namespace RP6Remotrol.RP6Library
                     SpeedLeft = SpeedRight = 0;
                     FirmwareSendStatus = false;
                     TestRunning = false;
-                    LastCommand = null;
                     TransfersPerSecond = 10;
-                    SendTimer = new Timer(SendTimer_Tick, null, 0, 1000 / TransfersPerSecond);
+                    // Its own thread, not the pool's: the controller's waiting tasks can fill the
+                    // pool.
+                    SendThread = new Thread(SendLoop) { IsBackground = true, Name = "RP6Emulator" };
+                    SendThread.Start();
                 }
             }
         }
 
-        private static void SendTimer_Tick(object state)
+        private static void SendLoop()
+        {
+            var thread = Thread.CurrentThread;
+            while (Port.IsOpen && SendThread == thread)
+            {
+                SendData();
+                Thread.Sleep(1000 / TransfersPerSecond);
+            }
+        }
+
+        private static void SendData()
         {
             var text = new StringBuilder();
             lock (StateLock)
@@ -119,9 +128,11 @@ namespace RP6Remotrol.RP6Library
                     text.AppendFormat("distance:{0}\n", 120 + Noise.Next(10));
                 }
                 text.Append("[/DATA]\n");
-                if (FirmwareSendStatus || SendFirmwareData)
+                // While firmware sending is on, the block goes out once a second.
+                if ((FirmwareSendStatus && (!FirmwareWatch.IsRunning || FirmwareWatch.ElapsedMilliseconds >= 1000)) || SendFirmwareData)
                 {
                     SendFirmwareData = false;
+                    FirmwareWatch.Restart();
                     text.AppendFormat("[FIRMWARE]\nfirmware:{0}\nmodel:{1}\nfeatures:{2}\n[/FIRMWARE]\n", VERSION, MODEL, FEATURES);
                 }
             }
@@ -147,13 +158,6 @@ namespace RP6Remotrol.RP6Library
             int id = values[values.Length - 1];
             int[] p = values.Skip(1).Take(values.Length - 2).ToArray();
             Port.Send("<OK|" + id + "/>\n");
-
-            // A command repeated before its acknowledgement arrived is carried out once.
-            if (command == LastCommand)
-            {
-                return;
-            }
-            LastCommand = command;
 
             var type = MessageType.Other;
             string message;
@@ -227,10 +231,13 @@ namespace RP6Remotrol.RP6Library
                 case RP6CMDs.SetConnectionSpeed:
                     if (p.Length != 1 || p[0] < 1 || p[0] > 50) return null;
                     TransfersPerSecond = p[0];
-                    if (SendTimer != null) SendTimer.Change(0, 1000 / TransfersPerSecond);
                     return string.Format("Verbindungsgeschwindigkeit: {0} Übertragungen/s", p[0]);
                 case RP6CMDs.SetFimrwareSendStatus:
                     if (p.Length != 1) return null;
+                    if (FirmwareSendStatus != (p[0] != 0))
+                    {
+                        FirmwareWatch.Reset();
+                    }
                     FirmwareSendStatus = p[0] != 0;
                     return "Firmware-Daten senden: " + (FirmwareSendStatus ? "an" : "aus");
                 case RP6CMDs.SetACSPowerLevel:
@@ -241,7 +248,7 @@ namespace RP6Remotrol.RP6Library
                 case RP6CMDs.StartTest:
                     if (p.Length != 1 || !Enum.IsDefined(typeof(TestCodes), p[0])) return null;
                     TestRunning = true;
-                    Task.Run(() => RunTest((TestCodes)p[0]));
+                    new Thread(() => RunTest((TestCodes)p[0])) { IsBackground = true }.Start();
                     return "Selbsttest gestartet: " + (TestCodes)p[0];
                 default:
                     return "ID-Zähler zurückgesetzt";
@@ -285,14 +292,17 @@ namespace RP6Remotrol.RP6Library
 
         private static void Report(string message, MessageType type)
         {
-            if (MessageAvailable != null)
+            Context.Post(_ =>
             {
-                MessageAvailable(message, type);
-            }
-            if (CommandReceived != null)
-            {
-                CommandReceived();
-            }
+                if (MessageAvailable != null)
+                {
+                    MessageAvailable(message, type);
+                }
+                if (CommandReceived != null)
+                {
+                    CommandReceived();
+                }
+            }, null);
         }
     }
 }

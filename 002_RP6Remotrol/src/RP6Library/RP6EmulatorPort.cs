@@ -51,11 +51,8 @@ namespace RP6Remotrol.RP6Library
 
         public void WriteForRP6(string cmd)
         {
-            if (!IsOpen)
-            {
-                throw new InvalidOperationException("Der Port ist geschlossen.");
-            }
-            if (CommandWritten != null)
+            // Like a line without a listener, a closed port loses what is written.
+            if (IsOpen && CommandWritten != null)
             {
                 CommandWritten(cmd);
             }

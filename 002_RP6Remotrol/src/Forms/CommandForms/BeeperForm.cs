@@ -17,7 +17,7 @@ namespace RP6Remotrol.Forms.CommandForms
         private readonly RadioButton rbtnM128 = new RadioButton { Text = "M128", Location = new Point(80, 20), Width = 60 };
         private readonly NumericUpDown numPitch = new NumericUpDown { Minimum = 0, Maximum = 255, Value = 100, Location = new Point(90, 10), Width = 60 };
         private readonly NumericUpDown numLength = new NumericUpDown { Minimum = 10, Maximum = 2000, Value = 200, Increment = 10, Location = new Point(90, 38), Width = 60 };
-        private readonly GroupBox gbxBeep = new GroupBox { Text = "Piepen", Location = new Point(8, 68), Size = new Size(270, 80) };
+        private readonly GroupBox gbxBeep = new GroupBox { Text = "Piepton", Location = new Point(8, 68), Size = new Size(270, 80) };
         private readonly GroupBox gbxMelody = new GroupBox { Text = "M32 Startmelodie", Location = new Point(8, 154), Size = new Size(270, 170) };
         private readonly ListBox lbxTones = new ListBox { Location = new Point(10, 20), Size = new Size(160, 140) };
         private readonly Melody Melody = new Melody();

@@ -29,6 +29,11 @@ namespace RP6Remotrol.Forms.EmulatorForms {
             SetLEDs(5, RP6Emulator.LEDsM128, lblLEDsM128);
         }
 
+        protected override void BaseForm_FormClosed(object sender, FormClosedEventArgs e) {
+            RP6Emulator.CommandReceived -= RP6Emulator_CommandReceived;
+            base.BaseForm_FormClosed(sender, e);
+        }
+
         private static void SetText(Label lbl, string text) {
             if (lbl.InvokeRequired) {
                 lbl.Invoke(new Action<Label, string>(SetText), new object[] { lbl, text });

@@ -1,0 +1,173 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using RP6Remotrol.Forms.GeneralForms;
+using Xunit;
+
+namespace RP6Remotrol.Tests
+{
+    /// <summary>
+    /// Runs one MainForm as Program starts it, with the emulator, on its own UI thread; tests
+    /// reach it through Run and WaitFor.
+    /// </summary>
+    public sealed class Gui : IDisposable
+    {
+        public MainForm Main { get; private set; }
+        private readonly Thread thread;
+
+        public Gui()
+        {
+            var ready = new ManualResetEventSlim();
+            thread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                Program.Initialize();
+                Main = new MainForm("COM1", 38400, true);
+                Main.Shown += (s, e) => ready.Set();
+                Application.Run(Main);
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            Assert.True(ready.Wait(30000), "main window did not show");
+        }
+
+        public T Run<T>(Func<T> action)
+        {
+            return (T)Main.Invoke(action);
+        }
+
+        public void Run(Action action)
+        {
+            Main.Invoke(action);
+        }
+
+        public T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        public object Call(object owner, string method, params object[] args)
+        {
+            return Run(() => owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args));
+        }
+
+        /// <summary>
+        /// Opens a window through its button in the main window, as a user does.
+        /// </summary>
+        public T Open<T>(string button) where T : BaseForm
+        {
+            Click(Main, button);
+            return Run(() => (T)Main.Forms[typeof(T)]);
+        }
+
+        public static Control Find(Control root, string text)
+        {
+            return root.Controls.Cast<Control>().Select(c => c.Text == text ? c : Find(c, text)).FirstOrDefault(c => c != null);
+        }
+
+        public void Press(Control root, string text)
+        {
+            Run(() => Press((Button)Find(root, text)));
+        }
+
+        /// <summary>
+        /// Shows the tab the button lies on, as a user must before clicking it.
+        /// </summary>
+        private static void Press(Button button)
+        {
+            for (Control c = button; c != null; c = c.Parent)
+            {
+                if (c is TabPage)
+                {
+                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+                }
+            }
+            Assert.True(button.Enabled, button.Text + " is enabled");
+            button.PerformClick();
+        }
+
+        public string EmulatorLog
+        {
+            get { return Run(() => Get<RichTextBox>(Main, "tbxEmulatorLog").Text); }
+        }
+
+        public void Click(object owner, string button)
+        {
+            Run(() => Press(Get<Button>(owner, button)));
+        }
+
+        /// <summary>
+        /// Polls the condition on the UI thread until it holds; fails after the time-out.
+        /// </summary>
+        public void WaitFor(Func<bool> condition, string what, int milliseconds = 10000)
+        {
+            var end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!Run(condition))
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting for " + what + ": " + Run(() => Get<ToolStripStatusLabel>(Main, "lblConnection").Text + " model=" + RP6Remotrol.RP6Library.RP6SensorReader.Model + " to=" + RP6Remotrol.RP6Library.RP6PortWrapper.IsTimeOut + " raw=" + RP6Remotrol.RP6Library.RP6PortWrapper.DebugLog.Substring(Math.Max(0, RP6Remotrol.RP6Library.RP6PortWrapper.DebugLog.Length - 600))) + " / " + EmulatorLog.Substring(Math.Max(0, EmulatorLog.Length - 300)));
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>
+        /// Waits for a message box whose text contains the given text, and answers it.
+        /// </summary>
+        public string AnswerMessageBox(string contains, DialogResult answer)
+        {
+            Form box = null;
+            WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox")
+                && f.Controls.Cast<Control>().Any(c => c.Text.Contains(contains)) || f.GetType().Name.Contains("MessageBox") && Describe(f).Contains(contains))) != null, "message box " + contains);
+            string text = Run(() => Describe(box));
+            Main.BeginInvoke(new Action(() => { box.DialogResult = answer; box.Close(); }));
+            return text;
+        }
+
+        private static string Describe(Form f)
+        {
+            var field = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return f.Text + " " + (field != null ? field.GetValue(f) as string : "");
+        }
+
+        public void Connect()
+        {
+            if (Run(() => Get<Button>(Main, "btnDisconnect").Enabled))
+            {
+                Click(Main, "btnDisconnect");
+            }
+            Click(Main, "btnConnect");
+            WaitFor(() => Get<ToolStripStatusLabel>(Main, "lblConnection").Text.StartsWith("Verbunden mit"), "connection");
+            Settle();
+        }
+
+        /// <summary>
+        /// Waits until the robot no longer sends its firmware and no command has been sent for
+        /// 1.5 s, so that the next one is not replaced by the start-up traffic.
+        /// </summary>
+        public void Settle()
+        {
+            var firmware = typeof(RP6Remotrol.RP6Library.RP6SensorReader).Assembly.GetType("RP6Remotrol.RP6Library.RP6Emulator")
+                .GetField("FirmwareSendStatus", BindingFlags.Static | BindingFlags.NonPublic);
+            string log;
+            do
+            {
+                log = RP6Remotrol.RP6Library.RP6Controler.Log;
+                Thread.Sleep(1500);
+            }
+            while (log != RP6Remotrol.RP6Library.RP6Controler.Log || (bool)firmware.GetValue(null));
+        }
+
+        public void Dispose()
+        {
+            Run(() => Main.Close());
+            thread.Join(10000);
+        }
+    }
+
+    [CollectionDefinition("gui")]
+    public class GuiCollection : ICollectionFixture<Gui>
+    {
+    }
+}
