@@ -94,6 +94,28 @@ namespace RP6Remotrol.Tests
             get { return Run(() => Get<RichTextBox>(Main, "tbxEmulatorLog").Text); }
         }
 
+        /// <summary>
+        /// Clicks a button that opens a dialog, without waiting for the dialog to close.
+        /// </summary>
+        public void ClickLater(object owner, string button)
+        {
+            Main.BeginInvoke(new Action(() => Press(Get<Button>(owner, button))));
+        }
+
+        /// <summary>
+        /// Shows a tab as a click on it does, entering it.
+        /// </summary>
+        public void ShowTab(int index)
+        {
+            Run(() =>
+            {
+                var tabs = Get<TabControl>(Main, "tabControl1");
+                tabs.Focus();
+                tabs.SelectedIndex = index;
+                tabs.SelectedTab.Focus();
+            });
+        }
+
         public void Click(object owner, string button)
         {
             Run(() => Press(Get<Button>(owner, button)));
@@ -113,22 +135,14 @@ namespace RP6Remotrol.Tests
         }
 
         /// <summary>
-        /// Waits for a message box whose text contains the given text, and answers it.
+        /// Waits for a dialog with the given title, answers it and returns it.
         /// </summary>
-        public string AnswerMessageBox(string contains, DialogResult answer)
+        public Form Answer(string title, DialogResult answer)
         {
             Form box = null;
-            WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox")
-                && f.Controls.Cast<Control>().Any(c => c.Text.Contains(contains)) || f.GetType().Name.Contains("MessageBox") && Describe(f).Contains(contains))) != null, "message box " + contains);
-            string text = Run(() => Describe(box));
+            WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title && f.Visible)) != null, "the dialog " + title);
             Main.BeginInvoke(new Action(() => { box.DialogResult = answer; box.Close(); }));
-            return text;
-        }
-
-        private static string Describe(Form f)
-        {
-            var field = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            return f.Text + " " + (field != null ? field.GetValue(f) as string : "");
+            return box;
         }
 
         public void Connect()

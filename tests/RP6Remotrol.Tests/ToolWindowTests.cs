@@ -146,5 +146,108 @@ namespace RP6Remotrol.Tests
             gui.Press(form, "Übernehmen");
             gui.WaitFor(() => RP6SensorReader.DataRate <= 11, "10 transfers a second");
         }
+    
+        [Fact]
+        public void ServoWindowMovesTheChosenServo()
+        {
+            var form = gui.Open<ServoForm>("btnOpenServoForm");
+            gui.Run(() => gui.Get<NumericUpDown>(form, "numUDServoValue").Value = 120);
+            gui.Call(form, "numUDServoValue_MouseUp", null, null);
+            gui.WaitFor(() => gui.EmulatorLog.Contains("Servo 1 auf M32 auf Position 120 gesetzt"), "the servo");
+            gui.Run(() => gui.Get<RadioButton>(form, "rbtnServo3").Checked = true);
+            Assert.Equal(93m, gui.Run(() => gui.Get<NumericUpDown>(form, "numUDServoValue").Value));
+            gui.Run(() => gui.Get<RadioButton>(form, "rbtnServo1").Checked = true);
+            Assert.Equal(120m, gui.Run(() => gui.Get<NumericUpDown>(form, "numUDServoValue").Value));
+        }
+
+        [Fact]
+        public void CollisionWindowShowsBumpersSetsACSPowerAndStopsOnBumper()
+        {
+            var form = gui.Open<CollisionForm>("btnOpenCollisionForm");
+            gui.Run(() => gui.Get<CheckBox>(form, "cbxStopOnBumper").Checked = true);
+            gui.Run(() => gui.Get<TrackBar>(form, "tbrACSPower").Value = 2);
+            gui.Call(form, "tbrACSPower_MouseUp", null, null);
+            gui.WaitFor(() => gui.EmulatorLog.Contains("ACS-Leistung: 2"), "the ACS power");
+            var steering = gui.Open<SteeringForm>("btnOpenSteeringForm");
+            gui.Press(steering, "Vorwärts");
+            gui.WaitFor(() => RP6SensorReader.SpeedLeft == 80, "driving");
+            RP6Emulator.BumperLeft = RP6Emulator.ObstacleRight = true;
+            try
+            {
+                gui.WaitFor(() => gui.Get<CheckBox>(form, "cbxBumperLeft").Checked && gui.Get<CheckBox>(form, "cbxObstacleRight").Checked, "the bumper");
+                gui.WaitFor(() => RP6SensorReader.SpeedLeft == 0, "the stop on the bumper");
+            }
+            finally
+            {
+                RP6Emulator.BumperLeft = RP6Emulator.ObstacleRight = false;
+                gui.Run(() => gui.Get<CheckBox>(form, "cbxStopOnBumper").Checked = false);
+            }
+        }
+
+        [Fact]
+        public void MicrophoneAndDistanceShowOnceSwitchedOn()
+        {
+            var features = gui.Open<HardwareFeatureForm>("btnHardwareFeatures");
+            var microphone = gui.Open<MicrophoneForm>("btnOpenMicrophoneForm");
+            var distance = gui.Open<DistanceForm>("btnOpenDistanceForm");
+            gui.Click(features, "btnActMic");
+            gui.Click(distance, "btnActivateSRF02");
+            gui.WaitFor(() => gui.Get<AGauge>(microphone, "gaugeSoundLevelBig").Value > 10, "the microphone");
+            gui.WaitFor(() => gui.Get<AGauge>(distance, "gaugeDistance").Value > 60, "the distance");
+            gui.Click(distance, "btnDeactivateSRF02");
+            gui.Click(features, "btnDeactMic");
+            gui.WaitFor(() => gui.EmulatorLog.Contains("Feature SRF02 ausgeschaltet") && gui.EmulatorLog.Contains("Feature Microphone ausgeschaltet"), "both off");
+        }
+
+        [Fact]
+        public void DebugLogWindowShowsWhatTheRobotReports()
+        {
+            var form = gui.Open<RP6DebugLogForm>("btnOpenRP6DebugForm");
+            var steering = gui.Open<SteeringForm>("btnOpenSteeringForm");
+            gui.Press(steering, "Links");
+            gui.WaitFor(() => gui.Get<TextBoxBase>(form, "tbxDebugLog").Text.Contains("Geschwindigkeit links -80, rechts 80"), "the debug text");
+            gui.Press(steering, "Stopp");
+        }
+
+        [Fact]
+        public void GraphWindowsDrawTheLiveValues()
+        {
+            gui.Open<GraphForm>("btnOpenGraphForm");
+            var graph = gui.Run(() => gui.Main.OpenForm<SpeedGraphForm>(true));
+            var pushGraph = gui.Get<C2DPushGraph.Graphing.C2DPushGraph>(graph, "pghSpeed");
+            var steering = gui.Open<SteeringForm>("btnOpenSteeringForm");
+            gui.Press(steering, "Vorwärts");
+            gui.WaitFor(() => RP6SensorReader.SpeedLeft == 80, "driving");
+            System.Threading.Thread.Sleep(300);
+            string path = System.IO.Path.GetTempFileName();
+            gui.Run(() => { using (var bitmap = new System.Drawing.Bitmap(pushGraph.Width, pushGraph.Height)) { pushGraph.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height)); bitmap.Save(path); } });
+            gui.Press(steering, "Stopp");
+            using (var bitmap = new System.Drawing.Bitmap(path))
+            {
+                // The right speed line (light blue) lies over the left one, both at 80 of 240.
+                var line = System.Drawing.Color.LightBlue;
+                bool found = false;
+                for (int x = bitmap.Width - 10; x < bitmap.Width && !found; x++)
+                    for (int y = 0; y < bitmap.Height && !found; y++)
+                    {
+                        var pixel = bitmap.GetPixel(x, y);
+                        found = Math.Abs(pixel.R - line.R) + Math.Abs(pixel.G - line.G) + Math.Abs(pixel.B - line.B) < 40
+                            && Math.Abs(y - bitmap.Height * 2 / 3) < 10;
+                    }
+                Assert.True(found, "the speed line is drawn at 80");
+            }
+        }
+
+        [Fact]
+        public void ProgramLogCanBeCleared()
+        {
+            var log = gui.Get<RichTextBox>(gui.Main, "tbxProgramLog");
+            gui.WaitFor(() => log.Text.Contains("Connecting..."), "the log");
+            gui.Click(gui.Main, "btnStopAutoScroll");
+            gui.Click(gui.Main, "btnClearLog");
+            Assert.DoesNotContain("Connecting...", gui.Run(() => log.Text));
+            gui.Click(gui.Main, "btnStartAutoScroll");
+            Assert.True(gui.Run(() => log.Focused));
+        }
     }
 }

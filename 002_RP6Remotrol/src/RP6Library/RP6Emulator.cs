@@ -34,6 +34,11 @@ namespace RP6Remotrol.RP6Library
         public static int Battery = 737;
 
         /// <summary>
+        /// Bumpers pressed and obstacles seen by the ACS.
+        /// </summary>
+        public static bool BumperLeft, BumperRight, ObstacleLeft, ObstacleRight;
+
+        /// <summary>
         /// Set to send the firmware block once more, with the values above.
         /// </summary>
         public static bool SendFirmwareData { get; set; }
@@ -113,11 +118,11 @@ namespace RP6Remotrol.RP6Library
                 }
                 if (EnabledFeatures.Contains(Features.INT0))
                 {
-                    text.Append("bumpl:0\nbumpr:0\nobsl:0\nobsr:0\n");
+                    text.AppendFormat("bumpl:{0}\nbumpr:{1}\nobsl:{2}\nobsr:{3}\n", BumperLeft ? 1 : 0, BumperRight ? 1 : 0, ObstacleLeft ? 1 : 0, ObstacleRight ? 1 : 0);
                 }
                 if (EnabledFeatures.Contains(Features.Microphone))
                 {
-                    text.AppendFormat("mic:{0}\n", Noise.Next(60));
+                    text.AppendFormat("mic:{0}\n", 20 + Noise.Next(60));
                 }
                 if (EnabledFeatures.Contains(Features.Temperature))
                 {

@@ -2145,9 +2145,10 @@ namespace RP6Remotrol.Forms.GeneralForms
 
                 LogFramework.AddLog("Initializing SensorReader...", loglevel: 2);
                 RP6SensorReader.Initialize();
-                // Remove-then-add keeps this handler registered once across repeated port changes.
+                // Remove-then-add keeps these handlers registered once across repeated port changes.
                 RP6SensorReader.InvalidDataReceived -= Reader_InvalidDataReceived;
                 RP6SensorReader.InvalidDataReceived += Reader_InvalidDataReceived;
+                RP6SensorReader.ErrorReceived -= RP6SensorReader_ErrorReceived;
                 RP6SensorReader.ErrorReceived += RP6SensorReader_ErrorReceived;
 
                 LogFramework.AddLog("Initializing Controler...", loglevel: 2);
