@@ -142,6 +142,7 @@ namespace RP6Remotrol.Tests
             Form box = null;
             WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title && f.Visible)) != null, "the dialog " + title);
             Main.BeginInvoke(new Action(() => { box.DialogResult = answer; box.Close(); }));
+            WaitFor(() => !box.Visible, "the dialog " + title + " to close");
             return box;
         }
 

@@ -1,0 +1,67 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using RP6Remotrol.Forms.GeneralForms;
+using RP6Remotrol.RP6Library;
+using Xunit;
+
+namespace RP6Remotrol.Tests
+{
+    /// <summary>
+    /// The program on a serial port: a pty whose other end plays the robot.
+    /// </summary>
+    [Collection("gui")]
+    public class SerialTests
+    {
+        private readonly Gui gui;
+
+        public SerialTests(Gui gui)
+        {
+            this.gui = gui;
+        }
+
+        private void ChoosePort(string port, bool emulator)
+        {
+            gui.ClickLater(gui.Main, "btnPortSettings");
+            SelectPortForm form = null;
+            gui.WaitFor(() => (form = Application.OpenForms.OfType<SelectPortForm>().FirstOrDefault()) != null, "the port dialog");
+            gui.Run(() => { form.cbxUseEmulator.Checked = emulator; form.cbxPort.Text = port; });
+            gui.Answer("Port-Einstellungen", DialogResult.OK);
+            gui.WaitFor(() => gui.Get<TabControl>(gui.Main, "tabControl1").TabPages.Count == (emulator ? 5 : 4), "the port change");
+        }
+
+        [Fact]
+        public void ValuesShowCommandsArriveAndGarbageDuringATimeOutIsReported()
+        {
+            using (var pty = new Pty())
+            {
+                ChoosePort(pty.Path, false);
+                gui.Click(gui.Main, "btnConnect");
+                Assert.True(RP6PortWrapper.IsOpen);
+                var robot = new Thread(() =>
+                {
+                    for (int i = 0; i < 20; i++)
+                    {
+                        pty.Write("#*#*#\n[DATA]\nspeedl:55\nspeedr:44\nbat:700\n[/DATA]\n");
+                        Thread.Sleep(100);
+                    }
+                });
+                robot.Start();
+                gui.WaitFor(() => RP6SensorReader.SpeedLeft == 55 && RP6SensorReader.SpeedRight == 44, "the values");
+                gui.WaitFor(() => gui.Get<AGauge>(gui.Main, "gaugeSpeedLeft").Value > 30, "the gauge");
+                string received = "";
+                gui.WaitFor(() => (received += pty.Read()).Contains("#99:1*"), "the ID reset at the robot");
+                robot.Join();
+
+                Thread.Sleep(RP6PortWrapper.TimeOutMilliseconds + 500);
+                pty.Write(new string('~', 400));
+                gui.Answer("Fehler beim Empfang der Daten", DialogResult.Yes);
+                var data = gui.Answer("Empfangene Daten", DialogResult.OK);
+                Assert.Equal(new string('~', 400), gui.Run(() => ((TextBox)data.Controls[0]).Text));
+                gui.WaitFor(() => !RP6PortWrapper.IsOpen, "the disconnect");
+            }
+            ChoosePort("", true);
+        }
+    }
+}
