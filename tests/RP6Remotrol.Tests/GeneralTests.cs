@@ -130,13 +130,41 @@ namespace RP6Remotrol.Tests
             }
         }
 
-        [Fact]
-        public void UpdateSearchFindsOnlyNewerVersions()
+        private string SearchForUpdates()
         {
-            const string feed = "stable=1.0.0.0\ntest=1.2.0.0\n";
-            Assert.Null(UpdateSearcher.FindNewerVersion("1.0.0.0", feed, false));
-            Assert.Equal("1.2.0.0", UpdateSearcher.FindNewerVersion("1.0.0.0", feed, true));
-            Assert.Equal("1.0.0.0", UpdateSearcher.FindNewerVersion("0.9.0.0", feed, false));
+            gui.ShowTab(3);
+            gui.ClickLater(gui.Main, "btnSearchForUpdates");
+            return gui.MessageText(gui.Answer("Update-Suche", DialogResult.OK));
+        }
+
+        [Fact]
+        public void UpdateSearchAnswersFromTheFeed()
+        {
+            File.Delete(UpdateSearcher.FeedPath);
+            Assert.Contains("konnten nicht gelesen werden", SearchForUpdates());
+            try
+            {
+                File.WriteAllText(UpdateSearcher.FeedPath, "stable=9.1.0.0\n");
+                Assert.Equal("Eine neue Version ist verfügbar: 9.1.0.0", SearchForUpdates());
+                File.WriteAllText(UpdateSearcher.FeedPath, "stable=1.0.0.0\ntest=1.2.0.0\n");
+                Assert.Equal("Sie verwenden die neueste Version (1.0.0.0).", SearchForUpdates());
+                Assert.Equal("1.2.0.0", UpdateSearcher.FindNewerVersion("1.0.0.0", File.ReadAllText(UpdateSearcher.FeedPath), true));
+            }
+            finally
+            {
+                File.Delete(UpdateSearcher.FeedPath);
+            }
+        }
+
+        [Fact]
+        public void EmulatorButtonsOpenTheirWindows()
+        {
+            foreach (var button in new[] { "OpenLEDForm", "btnOpenFirmwareForm", "btnOpenRP6Form", "btnOpenM32Form", "btnOpenM128Form", "btnOpenSRF02Form", "btnOpenSRF08Form" })
+            {
+                gui.Click(gui.Main, button);
+            }
+            Assert.Equal(7, gui.Run(() => gui.Main.Forms.Values.Count(f => f.GetType().Namespace == "RP6Remotrol.Forms.EmulatorForms" && f.Visible)));
+            gui.Run(() => { foreach (var f in gui.Main.Forms.Values.ToList()) f.Close(); });
         }
 
         [Fact]

@@ -146,6 +146,14 @@ namespace RP6Remotrol.Tests
             return box;
         }
 
+        /// <summary>
+        /// The text of a message box.
+        /// </summary>
+        public string MessageText(Form box)
+        {
+            return (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+        }
+
         public void Connect()
         {
             if (Run(() => Get<Button>(Main, "btnDisconnect").Enabled))
@@ -174,10 +182,18 @@ namespace RP6Remotrol.Tests
             while (log != RP6Remotrol.RP6Library.RP6Controler.Log || (bool)firmware.GetValue(null));
         }
 
+        /// <summary>
+        /// Closing the program with a connection and a window open disconnects and closes the
+        /// window.
+        /// </summary>
         public void Dispose()
         {
+            Connect();
+            var window = Open<RP6Remotrol.Forms.CommandForms.SteeringForm>("btnOpenSteeringForm");
             Run(() => Main.Close());
-            thread.Join(10000);
+            Assert.True(thread.Join(10000));
+            Assert.False(RP6Remotrol.RP6Library.RP6PortWrapper.IsOpen);
+            Assert.True(window.IsDisposed);
         }
     }
 

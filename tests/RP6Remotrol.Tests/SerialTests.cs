@@ -53,6 +53,9 @@ namespace RP6Remotrol.Tests
                 string received = "";
                 gui.WaitFor(() => (received += pty.Read()).Contains("#99:1*"), "the ID reset at the robot");
                 robot.Join();
+                gui.WaitFor(() => gui.Get<ToolStripStatusLabel>(gui.Main, "lblConnection").Text == "Getrennt (Timeout)", "the time-out");
+                pty.Write("#*#*#\n");
+                gui.WaitFor(() => gui.Get<ToolStripStatusLabel>(gui.Main, "lblConnection").Text == "Verbunden", "the connection again");
 
                 Thread.Sleep(RP6PortWrapper.TimeOutMilliseconds + 500);
                 pty.Write(new string('~', 400));
