@@ -33,7 +33,11 @@ namespace RP6Remotrol
                         port = argument.Parameter;
                         break;
                     case "-baud":
-                        int.TryParse(argument.Parameter, out baud);
+                        int value;
+                        if (int.TryParse(argument.Parameter, out value))
+                        {
+                            baud = value;
+                        }
                         break;
                     case "-emulator":
                         emulator = true;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Text;
 using System.Threading;
@@ -21,8 +22,8 @@ namespace RP6Remotrol.RP6Library
         private static int TransfersPerSecond;
         private static bool FirmwareSendStatus;
         private static bool TestRunning;
-        private static readonly System.Diagnostics.Stopwatch FirmwareWatch = new System.Diagnostics.Stopwatch();
-        private static int SpeedLeft, SpeedRight, ACSPower;
+        private static readonly Stopwatch FirmwareWatch = new Stopwatch();
+        private static int SpeedLeft, SpeedRight;
 
         public static string MODEL = "RP6 Emulator";
         public static string VERSION = "1.0";
@@ -248,7 +249,6 @@ namespace RP6Remotrol.RP6Library
                 case RP6CMDs.SetACSPowerLevel:
                     if (p.Length != 1) return null;
                     type = MessageType.ACSPower;
-                    ACSPower = p[0];
                     return "ACS-Leistung: " + p[0];
                 case RP6CMDs.StartTest:
                     if (p.Length != 1 || !Enum.IsDefined(typeof(TestCodes), p[0])) return null;
