@@ -252,8 +252,12 @@ namespace RP6Remotrol.RP6Library
                     return "ACS-Leistung: " + p[0];
                 case RP6CMDs.StartTest:
                     if (p.Length != 1 || !Enum.IsDefined(typeof(TestCodes), p[0])) return null;
-                    TestRunning = true;
-                    new Thread(() => RunTest((TestCodes)p[0])) { IsBackground = true }.Start();
+                    // A test command repeated while its test runs starts no second one.
+                    if (!TestRunning)
+                    {
+                        TestRunning = true;
+                        new Thread(() => RunTest((TestCodes)p[0])) { IsBackground = true }.Start();
+                    }
                     return "Selbsttest gestartet: " + (TestCodes)p[0];
                 default:
                     return "ID-Zähler zurückgesetzt";
