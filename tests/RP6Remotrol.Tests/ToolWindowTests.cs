@@ -43,10 +43,13 @@ namespace RP6Remotrol.Tests
         public void SpaceStopsTheRobotFromAnyWindow()
         {
             var form = gui.Open<SteeringForm>("btnOpenSteeringForm");
-            gui.Press(form, "Rechts");
-            gui.WaitFor(() => RP6SensorReader.SpeedLeft == 80, "turning");
-            gui.Run(() => { var m = new Message(); return form.PreProcessMessage(ref m) || typeof(BaseForm).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { m, Keys.Space }) != null; });
-            gui.WaitFor(() => RP6SensorReader.SpeedLeft == 0, "stop on space");
+            foreach (Form window in new Form[] { form, gui.Main })
+            {
+                gui.Press(form, "Rechts");
+                gui.WaitFor(() => RP6SensorReader.SpeedLeft == 80, "turning");
+                Assert.True((bool)gui.Call(window, "ProcessCmdKey", new Message(), Keys.Space));
+                gui.WaitFor(() => RP6SensorReader.SpeedLeft == 0, "stop on space in " + window.Text);
+            }
         }
 
         [Fact]
@@ -122,17 +125,6 @@ namespace RP6Remotrol.Tests
             Assert.Equal(new[] { "RP6", "M32", "M128", "M32SERVO", "M128SERVO", "SRF02", "SRF08RADAR" },
                 gui.Run(() => gui.Get<ListBox>(form, "lbxFeatures").Items.Cast<string>().ToArray()));
             Assert.Equal("Modell: RP6 Emulator", gui.Run(() => gui.Get<Label>(form, "lblModel").Text));
-        }
-
-        [Fact]
-        public void GraphWindowOpensTheThreeGraphs()
-        {
-            var form = gui.Open<GraphForm>("btnOpenGraphForm");
-            gui.Press(form, "Geschwindigkeit");
-            gui.Press(form, "Mikrofon");
-            gui.Press(form, "Temperatur");
-            Assert.True(gui.Run(() => gui.Main.Forms.ContainsKey(typeof(SpeedGraphForm)) && gui.Main.Forms.ContainsKey(typeof(MicrohponeGraphForm))
-                && gui.Main.Forms.ContainsKey(typeof(TemperatureGraphForm))));
         }
 
         [Fact]
@@ -212,9 +204,12 @@ namespace RP6Remotrol.Tests
         [Fact]
         public void GraphWindowsDrawTheLiveValues()
         {
-            gui.Open<GraphForm>("btnOpenGraphForm");
-            var graph = gui.Run(() => gui.Main.OpenForm<SpeedGraphForm>(true));
-            var pushGraph = gui.Get<C2DPushGraph.Graphing.C2DPushGraph>(graph, "pghSpeed");
+            var form = gui.Open<GraphForm>("btnOpenGraphForm");
+            gui.Press(form, "Geschwindigkeit");
+            gui.Press(form, "Mikrofon");
+            gui.Press(form, "Temperatur");
+            Assert.True(gui.Run(() => gui.Main.Forms.ContainsKey(typeof(MicrohponeGraphForm)) && gui.Main.Forms.ContainsKey(typeof(TemperatureGraphForm))));
+            var pushGraph = gui.Get<C2DPushGraph.Graphing.C2DPushGraph>(gui.Run(() => gui.Main.Forms[typeof(SpeedGraphForm)]), "pghSpeed");
             var steering = gui.Open<SteeringForm>("btnOpenSteeringForm");
             gui.Press(steering, "Vorwärts");
             gui.WaitFor(() => RP6SensorReader.SpeedLeft == 80, "driving");

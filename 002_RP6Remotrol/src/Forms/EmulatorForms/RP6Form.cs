@@ -13,16 +13,4 @@ namespace RP6Remotrol.Forms.EmulatorForms
             this.Text = "RP6 - Emulator";
         }
     }
-
-    /// <summary>
-    /// Debug Form for the Emulated SRF08.
-    /// </summary>
-    public class SRF08Form : BaseForm
-    {
-        public SRF08Form()
-        {
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Text = "SRF08 - Emulator";
-        }
-    }
 }
