@@ -141,6 +141,9 @@ namespace DiamondFramework.Logger
             }
         }
 
+        /// <summary>
+        /// The source's number is the message's level.
+        /// </summary>
         public static void AddLog(string message, LogType logType, int sourceID = 1)
         {
             AddLog(message, false, logType, sourceID);
