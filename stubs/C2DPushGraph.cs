@@ -10,14 +10,12 @@ namespace C2DPushGraph.Graphing
 {
     public class Line
     {
-        public int Id { get; private set; }
         public Color Color { get; set; }
         public int Thickness { get; set; }
         internal readonly List<int> Values = new List<int>();
 
-        public Line(int id, Color color)
+        public Line(Color color)
         {
-            Id = id;
             Color = color;
             Thickness = 1;
         }
@@ -55,7 +53,7 @@ namespace C2DPushGraph.Graphing
 
         public Line AddLine(int id, Color color)
         {
-            var line = new Line(id, color);
+            var line = new Line(color);
             lines[id] = line;
             return line;
         }
