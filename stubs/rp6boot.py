@@ -5,7 +5,8 @@ Prints the pty's path, then answers what RP6FlashLib sends, and writes each prog
 receives to IMAGE. A reset (the library discards its input right before every RTS pulse,
 which the pty master in packet mode reads as TIOCPKT_FLUSHREAD) makes it send its boot string.
 
-usage: rp6boot.py IMAGE [--board base|control] [--version 1.4.2] [--battery 737]
+usage: rp6boot.py IMAGE [--board base|control] [--version 1.4.2] [--battery 737] [--reject N]
+--reject N answers the first N tries of each block as wrong.
 """
 import argparse
 import fcntl
@@ -64,6 +65,7 @@ def serve(line, args):
     board = 1 if args.board == "base" else 2
     version = [int(v) for v in args.version.split(".")]
     blocks = {}
+    tries = {}
     while True:
         command = line.read(1)[0]
         if command == 0x48:
@@ -77,6 +79,7 @@ def serve(line, args):
         elif command == 0x4B:
             line.write(0x5B)
             blocks = {}
+            tries = {}
         elif command == 0x00:
             with open(args.image, "wb") as image:
                 image.write(b"".join(blocks[b] for b in sorted(blocks)))
@@ -86,7 +89,8 @@ def serve(line, args):
                 header = bytes([0xAA, 0x80]) + line.read(2)
                 data = line.read(256)
                 low, high, end = line.read(3)
-                right = crc16(header + data) == low | high << 8 and end == 0xAA
+                tries[header[3]] = tries.get(header[3], 0) + 1
+                right = crc16(header + data) == low | high << 8 and end == 0xAA and tries[header[3]] > args.reject
                 if right:
                     blocks[header[3]] = data
                 line.write(0x42 if right else 0x45, *([0x20] if board == 2 else []), 0x5D, 0x5B)
@@ -102,6 +106,7 @@ def main():
     parser.add_argument("--board", choices=["base", "control"], default="base")
     parser.add_argument("--version", default="1.4.2")
     parser.add_argument("--battery", type=int, default=737)
+    parser.add_argument("--reject", type=int, default=0)
     args = parser.parse_args()
 
     master, slave = pty.openpty()

@@ -391,7 +391,7 @@ namespace RP6FlashLibrary {
 
               retries++;
 
-              if (retries >= 5) {
+              if (retries >= 5 && !(ACK && space && endLine && wHighByte)) {
                 DebugMessageMethod("Aborting flash due to too many retries...", 1, true);
 
                 throw new RP6ChecksumException(string.Format("Unable to flash block {0} @{1}, CRC16: 0x{2}", block + 1, block * 0x100, crc_block.ToString("X4")));

@@ -97,6 +97,24 @@ namespace RP6Remotrol.Tests
         }
 
         [Fact]
+        public void ABlockAcceptedOnTheFifthTryIsFlashedAndAFifthRejectionAborts()
+        {
+            var data = Enumerable.Range(0, 300).Select(i => (byte)i).ToArray();
+            string hex = WriteHex(data);
+            StartBootloader("--reject", "4");
+            Assert.True(RP6FlashLib.SearchForRP6());
+            RP6FlashLib.Upload(hex);
+            Assert.Equal(data.Concat(Enumerable.Repeat((byte)0xFF, 212)), File.ReadAllBytes(Path.Combine(dir, "image.bin")));
+
+            File.Delete(Path.Combine(dir, "image.bin"));
+            boot.Kill();
+            StartBootloader("--reject", "5");
+            Assert.True(RP6FlashLib.SearchForRP6());
+            Assert.Throws<RP6ChecksumException>(() => RP6FlashLib.Upload(hex));
+            Assert.False(File.Exists(Path.Combine(dir, "image.bin")));
+        }
+
+        [Fact]
         public void MissingOrMalformedFilesAndSilentPortsEndAsDocumented()
         {
             StartBootloader();
