@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using RP6Remotrol.Forms.GeneralForms;
@@ -63,6 +64,53 @@ namespace RP6Remotrol.Tests
                 var data = gui.Answer("Empfangene Daten", DialogResult.OK);
                 Assert.Equal(new string('~', 400), gui.Run(() => ((TextBox)data.Controls[0]).Text));
                 gui.WaitFor(() => !RP6PortWrapper.IsOpen, "the disconnect");
+            }
+            ChoosePort("", true);
+        }
+
+        [Fact]
+        public void AnAcknowledgementInOneWriteWithADataBlockEndsTheCommand()
+        {
+            using (var pty = new Pty())
+            {
+                ChoosePort(pty.Path, false);
+                gui.Click(gui.Main, "btnConnect");
+                string received = "";
+                bool running = true;
+                // Answers each command with its acknowledgement and a data block in one write.
+                var robot = new Thread(() =>
+                {
+                    while (running)
+                    {
+                        string read = pty.Read(), answer = "#*#*#\n";
+                        received += read;
+                        foreach (Match command in Regex.Matches(read, @"#(\d+)[^*]*:(\d+)\*"))
+                        {
+                            answer += "<OK|" + command.Groups[2].Value + "/>" + (command.Groups[1].Value == "9" ? "[FIRMWARE]\nfirmware:1.0\nmodel:Peer\nfeatures:1\n[/FIRMWARE]\n" : "") + "[DATA]\nspeedl:5\n[/DATA]\n";
+                        }
+                        pty.Write(answer);
+                        Thread.Sleep(50);
+                    }
+                });
+                robot.Start();
+                try
+                {
+                    gui.WaitFor(() => gui.Get<ToolStripStatusLabel>(gui.Main, "lblConnection").Text.StartsWith("Verbunden mit Peer"), "the firmware");
+                    Thread.Sleep(1500);
+                    for (int stops = 1; stops <= 2; stops++)
+                    {
+                        gui.Call(gui.Main, "ProcessCmdKey", new Message(), Keys.Space);
+                        gui.WaitFor(() => Regex.Matches(received, @"#7:\d+\*").Count == stops, "stop " + stops);
+                        Thread.Sleep(1000);
+                        Assert.Equal(stops, Regex.Matches(received, @"#7:\d+\*").Count);
+                    }
+                }
+                finally
+                {
+                    running = false;
+                    robot.Join();
+                    gui.Click(gui.Main, "btnDisconnect");
+                }
             }
             ChoosePort("", true);
         }

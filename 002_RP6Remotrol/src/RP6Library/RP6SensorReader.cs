@@ -188,9 +188,10 @@ namespace RP6Remotrol.RP6Library
                 ReceivedText += data;
             }
 
-            // Blocks are parsed before acknowledgments; both work on the same buffer.
-            RefreshSensors();
+            // Acknowledgments are taken out before the blocks are parsed: RefreshSensors cuts the
+            // buffer up to the end of the last complete block, with any acknowledgment before it.
             CheckForACK();
+            RefreshSensors();
         }
 
         /// <summary>
