@@ -84,9 +84,9 @@ namespace RP6Remotrol.Tests
                     {
                         string read = pty.Read(), answer = "#*#*#\n";
                         received += read;
-                        foreach (Match command in Regex.Matches(read, @"#(\d+)[^*]*:(\d+)\*"))
+                        foreach (Match command in Regex.Matches(read, @"#\d+[^*]*:(\d+)\*"))
                         {
-                            answer += "<OK|" + command.Groups[2].Value + "/>" + (command.Groups[1].Value == "9" ? "[FIRMWARE]\nfirmware:1.0\nmodel:Peer\nfeatures:1\n[/FIRMWARE]\n" : "") + "[DATA]\nspeedl:5\n[/DATA]\n";
+                            answer += "<OK|" + command.Groups[1].Value + "/>" + (command.Value.StartsWith("#9:1:") ? "[FIRMWARE]\nfirmware:1.0\nmodel:Peer\nfeatures:1\n[/FIRMWARE]\n" : "") + "[DATA]\nspeedl:5\n[/DATA]\n";
                         }
                         pty.Write(answer);
                         Thread.Sleep(50);
