@@ -95,15 +95,27 @@ namespace RP6Remotrol.Tests
         }
 
         [Fact]
-        public void TerminalSendsATypedLineAndShowsTheAnswer()
+        public void TerminalSendsATypedLineAndShowsTheAnswerAndKeepsOnlyTheNewestText()
         {
-            var form = gui.Open<TerminalForm>("btnOpenTerminalForm");
-            var input = gui.Get<TextBox>(form, "tbxInput");
-            gui.Press(form, "Senden");
-            gui.Run(() => input.Text = "#7:42*");
-            gui.Press(form, "Senden");
-            gui.WaitFor(() => gui.Get<TextBox>(form, "tbxOutput").Text.Contains("<OK|42/>"), "the answer");
-            Assert.Contains("Stopp", gui.EmulatorLog);
+            string arrived = "";
+            Action<string> onData = data => arrived += data.Replace("\r", "").Replace("\n", "\r\n");
+            RP6PortWrapper.DataAvailable += onData;
+            try
+            {
+                var form = gui.Open<TerminalForm>("btnOpenTerminalForm");
+                var input = gui.Get<TextBox>(form, "tbxInput");
+                var output = gui.Get<TextBox>(form, "tbxOutput");
+                gui.Press(form, "Senden");
+                gui.Run(() => input.Text = "#7:42*");
+                gui.Press(form, "Senden");
+                gui.WaitFor(() => output.Text.Contains("<OK|42/>"), "the answer");
+                Assert.Contains("Stopp", gui.EmulatorLog);
+                gui.WaitFor(() => arrived.Length > 5000 && output.Text.Length < arrived.Length && arrived.EndsWith(output.Text), "the newest text alone", 30000);
+            }
+            finally
+            {
+                RP6PortWrapper.DataAvailable -= onData;
+            }
         }
 
         [Fact]

@@ -46,6 +46,11 @@ namespace RP6Remotrol.Forms.GeneralForms
                 BeginInvoke(new System.Action<string>(RP6PortWrapper_DataAvailable), data);
                 return;
             }
+            // Bounded like the program log: past 5000 characters, everything from index 2500 on is kept.
+            if (tbxOutput.TextLength > 5000)
+            {
+                tbxOutput.Text = tbxOutput.Text.Substring(2500);
+            }
             tbxOutput.AppendText(data.Replace("\r", "").Replace("\n", "\r\n"));
         }
 
