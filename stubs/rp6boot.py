@@ -39,14 +39,20 @@ class Line:
     def __init__(self, master):
         self.master = master
         self.pending = b""
+        self.reset = False
 
     def read(self, count):
-        """The next count bytes from the library; Reset when it resets the board."""
+        """The next count bytes from the library; Reset when it resets the board, once the bytes
+        it sent before that are served (the flush is reported ahead of them)."""
         while len(self.pending) < count:
+            if self.reset:
+                self.reset = False
+                raise Reset()
             select.select([self.master], [], [])
             packet = os.read(self.master, 4096)
             if packet[0] & TIOCPKT_FLUSHREAD:
-                raise Reset()
+                self.settle()
+                self.reset = True
             self.pending += packet[1:]
         data, self.pending = self.pending[:count], self.pending[count:]
         return data
@@ -55,10 +61,10 @@ class Line:
         os.write(self.master, bytes(values))
 
     def settle(self):
-        """Waits until the library is done discarding, then drops what came before."""
+        """Waits until the library is done discarding, keeping what it sent before."""
+        time.sleep(0.003)
         while select.select([self.master], [], [], 0.005)[0]:
-            os.read(self.master, 4096)
-        self.pending = b""
+            self.pending += os.read(self.master, 4096)[1:]
 
 
 def serve(line, args):
@@ -118,8 +124,7 @@ def main():
         try:
             serve(line, args)
         except Reset:
-            time.sleep(0.003)
-            line.settle()
+            line.pending = b""
             line.write(0x0A, *b"[RP6BOOT]", 0x0A)
 
 

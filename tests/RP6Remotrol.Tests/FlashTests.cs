@@ -44,6 +44,20 @@ namespace RP6Remotrol.Tests
             return port;
         }
 
+        /// <summary>
+        /// The stand-in writes the image when it reads the library's last byte, which may be after Upload returned.
+        /// </summary>
+        private byte[] ReadImage(int length)
+        {
+            string path = Path.Combine(dir, "image.bin");
+            var watch = Stopwatch.StartNew();
+            while ((!File.Exists(path) || new FileInfo(path).Length < length) && watch.ElapsedMilliseconds < 5000)
+            {
+                System.Threading.Thread.Sleep(20);
+            }
+            return File.ReadAllBytes(path);
+        }
+
         private string WriteHex(byte[] data)
         {
             var lines = new List<string>();
@@ -92,7 +106,7 @@ namespace RP6Remotrol.Tests
                 FileLogger.Initialize(Path.Combine(dir, "rest.log"));
             }
             Assert.Equal(new[] { 0.5f, 1f }, progress);
-            Assert.Equal(data.Concat(Enumerable.Repeat((byte)0xFF, 212)), File.ReadAllBytes(Path.Combine(dir, "image.bin")));
+            Assert.Equal(data.Concat(Enumerable.Repeat((byte)0xFF, 212)), ReadImage(512));
             Assert.Contains(">>|: 72 ", File.ReadAllText(log));
         }
 
@@ -104,7 +118,7 @@ namespace RP6Remotrol.Tests
             StartBootloader("--reject", "4");
             Assert.True(RP6FlashLib.SearchForRP6());
             RP6FlashLib.Upload(hex);
-            Assert.Equal(data.Concat(Enumerable.Repeat((byte)0xFF, 212)), File.ReadAllBytes(Path.Combine(dir, "image.bin")));
+            Assert.Equal(data.Concat(Enumerable.Repeat((byte)0xFF, 212)), ReadImage(512));
 
             File.Delete(Path.Combine(dir, "image.bin"));
             boot.Kill();
