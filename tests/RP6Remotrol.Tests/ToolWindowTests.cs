@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using DiamondFramework.Logger;
 using RP6Remotrol.Forms.CommandForms;
 using RP6Remotrol.Forms.GeneralForms;
 using RP6Remotrol.Forms.GraphForms;
@@ -248,11 +249,14 @@ namespace RP6Remotrol.Tests
         [Fact]
         public void ProgramLogCanBeCleared()
         {
+            // A message of its own: "Connecting..." may already have gone with the older half
+            // of a log that grew past 5000 characters while connecting.
             var log = gui.Get<RichTextBox>(gui.Main, "tbxProgramLog");
-            gui.WaitFor(() => log.Text.Contains("Connecting..."), "the log");
+            LogFramework.AddLog("Program log test");
+            gui.WaitFor(() => log.Text.Contains("Program log test"), "the log");
             gui.Click(gui.Main, "btnStopAutoScroll");
             gui.Click(gui.Main, "btnClearLog");
-            Assert.DoesNotContain("Connecting...", gui.Run(() => log.Text));
+            Assert.DoesNotContain("Program log test", gui.Run(() => log.Text));
             gui.Click(gui.Main, "btnStartAutoScroll");
             Assert.True(gui.Run(() => log.Focused));
         }
