@@ -67,9 +67,14 @@ namespace ArgumentsLibrary
                     if (indexOfQuote >= 0 && (indexOfDsh < 0 || indexOfQuote < indexOfDsh))
                     {
                         // The value is the text between the quotes, and parsing resumes after the
-                        // closing quote.
+                        // closing quote; a quote that is never closed ends with the line.
                         arg = arg.Substring(indexOfQuote + 1, arg.Length - indexOfQuote - 1);
                         indexOfQuote = arg.IndexOf("\"");
+                        if (indexOfQuote < 0)
+                        {
+                            arg += "\"";
+                            indexOfQuote = arg.Length - 1;
+                        }
                         parameter = arg.Substring(0, indexOfQuote);
                         arg = arg.Substring(indexOfQuote + 1, arg.Length - indexOfQuote - 1);
                     }
@@ -123,8 +128,9 @@ namespace ArgumentsLibrary
                     if (!string.IsNullOrEmpty(argument))
                     {
                         flagList.Add(new CommandLineArguments.CommandLineParameter(argument, parameter));
-                        parameter = string.Empty;
                     }
+                    // A word before the first switch is no value of it.
+                    parameter = string.Empty;
                     argument = arg.ToLower();
                 }
                 else

@@ -31,6 +31,8 @@ namespace RP6Remotrol.Tests
         {
             Assert.Equal(new[] { "Port=COM3", "m=a -b", "v=" },
                 Pairs(CommandLineArguments.ParseCommandLineArguments("prog.exe -Port   COM3 -m \"a -b\" -v")));
+            Assert.Equal(new[] { "Port=COM3", "m=a -b" },
+                Pairs(CommandLineArguments.ParseCommandLineArguments("-Port COM3 -m \"a -b")));
         }
 
         [Fact]
