@@ -13,6 +13,12 @@ namespace RP6FlashLibrary {
     public static bool Initialize(string path) {
       bool isOK = false;
 
+      // The file of an earlier call is closed first.
+      if (Writer != null) {
+        IsInitialized = false;
+        Writer.Dispose();
+      }
+
       try {
         Writer = new StreamWriter(path);
         Writer.AutoFlush = true;

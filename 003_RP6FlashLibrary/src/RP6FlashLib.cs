@@ -335,7 +335,13 @@ namespace RP6FlashLibrary {
         if (CheckReceivedByte(0x5B)) {
           DebugMessageMethod("Uploading now...", 1, true);
 
-          Queue<byte> fileContent = ReadHexFile(filename);
+          Queue<byte> fileContent;
+          try {
+            fileContent = ReadHexFile(filename);
+          } catch (Exception) {
+            CloseFlashConnection();
+            throw;
+          }
 
           int crc16 = GetCRC16(fileContent);
 
@@ -394,6 +400,7 @@ namespace RP6FlashLibrary {
               if (retries >= 5 && !(ACK && space && endLine && wHighByte)) {
                 DebugMessageMethod("Aborting flash due to too many retries...", 1, true);
 
+                CloseFlashConnection();
                 throw new RP6ChecksumException(string.Format("Unable to flash block {0} @{1}, CRC16: 0x{2}", block + 1, block * 0x100, crc_block.ToString("X4")));
               }
             }
@@ -432,29 +439,30 @@ namespace RP6FlashLibrary {
       var list = new Queue<byte>();
 
       if (File.Exists(path)) {
-        var reader = new StreamReader(path);
+        using var reader = new StreamReader(path);
 
         while (!reader.EndOfStream) {
           string line = reader.ReadLine();
 
           if (line != null) {
             // Reads Intel HEX records: characters 1-2 give the data length, and the data starts at
-            // character 9. Record type and checksum are not checked.
-            string hexLen = line.Substring(1, 2);
-
-            byte[] number;
+            // character 9. Record type and checksum are not checked; a line too short for its
+            // record, an empty one too, is a format error.
+            byte[] hexNum;
             try {
-              number = ParseHex(hexLen);
+              string hexLen = line.Substring(1, 2);
+
+              byte[] number = ParseHex(hexLen);
+
+              // The data of every record is appended in file order; the load address in the
+              // record is ignored.
+              string hex = line.Substring(9) //Hex-Location
+                               .Substring(0, number[0] * 2); //Length
+
+              hexNum = ParseHex(hex);
             } catch (Exception) {
               throw new RP6WrongFileFormatException("Die angebene Datei hat ein falsches Format!");
             }
-
-            // The data of every record is appended in file order; the load address in the record
-            // is ignored.
-            string hex = line.Substring(9) //Hex-Location
-                             .Substring(0, number[0] * 2); //Length
-
-            byte[] hexNum = ParseHex(hex);
 
             foreach (byte b in hexNum) {
               list.Enqueue(b);

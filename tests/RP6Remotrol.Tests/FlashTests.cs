@@ -132,7 +132,19 @@ namespace RP6Remotrol.Tests
         public void MissingOrMalformedFilesAndSilentPortsEndAsDocumented()
         {
             StartBootloader();
-            Assert.Throws<FileNotFoundException>(() => RP6FlashLib.Upload(Path.Combine(dir, "missing.hex")));
+            var messages = new List<string>();
+            Action<string> onMessage = messages.Add;
+            RP6FlashLib.DebugMessage += onMessage;
+            try
+            {
+                Assert.Throws<FileNotFoundException>(() => RP6FlashLib.Upload(Path.Combine(dir, "missing.hex")));
+            }
+            finally
+            {
+                RP6FlashLib.DebugMessage -= onMessage;
+            }
+            // Read after the speed change, the file's fault still resets the board and closes the fast port.
+            Assert.Equal(new[] { "Uploading now...", "Resetting RP6..." }, messages.Skip(messages.Count - 2));
 
             StartBootloader();
             File.WriteAllText(Path.Combine(dir, "bad.hex"), ":zz0000000000\n");
