@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using RP6Remotrol.Forms.EmulatorForms;
@@ -84,6 +85,33 @@ namespace RP6Remotrol.Tests
             }
             finally
             {
+                gui.Click(gui.Main, "btnDisconnect");
+            }
+        }
+
+        [Fact]
+        public void ATestStartedWhileAnotherWaitsEndsTheWaitingOne()
+        {
+            gui.Connect();
+            var results = new List<TestResult>();
+            Action<TestResult> onFinished = results.Add;
+            RP6SelfTest.TestFinished += onFinished;
+            try
+            {
+                var log = gui.Get<RichTextBox>(gui.Main, "tbxSelfTestLog");
+                gui.ShowTab(2);
+                gui.Run(() => { gui.Get<ComboBox>(gui.Main, "cbxSingleTest").Text = "10:Batterie-Test"; log.Clear(); });
+                gui.ClickLater(gui.Main, "btnStartSingleTest");
+                gui.Answer("Selbst-Test", DialogResult.OK);
+                gui.WaitFor(() => log.Text.Contains("Teste Battery"), "the first test's progress");
+                gui.Run(() => RP6SelfTest.StartTest(TestCodes.Battery));
+                gui.WaitFor(() => gui.Run(() => results.Count) == 2, "the end of both tests");
+                Assert.Equal("Test wurde abgebrochen!", results[0].ResultString);
+                Assert.True(results[1].Result);
+            }
+            finally
+            {
+                RP6SelfTest.TestFinished -= onFinished;
                 gui.Click(gui.Main, "btnDisconnect");
             }
         }

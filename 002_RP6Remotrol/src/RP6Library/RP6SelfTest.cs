@@ -30,7 +30,8 @@ namespace RP6Remotrol.RP6Library
 
         private static void worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            
+            // This test's own worker: a test started later replaces the field.
+            var worker = (BackgroundWorker)sender;
             LogFramework.AddLog("Worker started, sending Testcode to RP6...", logType: LogType.Debug, sourceID: 2);
             RP6PortWrapper.ClearLog();
             // Unsubscribe first so repeated tests never attach the handler twice.
@@ -50,19 +51,19 @@ namespace RP6Remotrol.RP6Library
             }
 
             LogFramework.AddLog("Waiting for Result...", logType: LogType.Debug, sourceID: 2);
-            e.Result = ProcessTestResult();
+            e.Result = ProcessTestResult(worker);
         }
 
         private static void RP6PortWrapper_DataAvailable(string obj)
         {
             // Runs on the port's thread while ProcessTestResult reads and clears the same field.
-            deltaLog += obj;
+            lock (deltaLock) { deltaLog += obj; }
         }
 
         public static void StartTest(TestCodes testCode)
         {
-            // The old worker only gets a cancel request. It may still be running when the new
-            // worker starts, and both share the static fields.
+            // The old worker only gets a cancel request, which it reads from its own worker. It
+            // may still be running when the new worker starts, and both share the static fields.
             if (worker != null)
             {
                 worker.CancelAsync();
@@ -99,11 +100,12 @@ namespace RP6Remotrol.RP6Library
         /// Holds text received since the last progress report; it is cleared after each report.
         /// </summary>
         static string deltaLog = "";
-        
+        static readonly object deltaLock = new object();
+
         /// <summary>
         /// Wartet darauf, dass der RP6 sein Ergebnis sendet. Wenn dieses erstmal kommt, dann wird es ausgewertet.
         /// </summary>
-        private static TestResult ProcessTestResult()
+        private static TestResult ProcessTestResult(BackgroundWorker worker)
         {
             
             LogFramework.AddLog("Now waiting for Testresults...", logType: LogType.Debug, sourceID: 2);
@@ -112,10 +114,12 @@ namespace RP6Remotrol.RP6Library
             while (true)
             {
                 log = RP6PortWrapper.DebugLog;
-                worker.ReportProgress(-1, deltaLog);
-                // The lock is taken on the current string instance; each assignment replaces that
-                // instance.
-                lock (deltaLog) { deltaLog = ""; }
+                // Reported and cleared under one lock, so no text arrives in between unreported.
+                lock (deltaLock)
+                {
+                    worker.ReportProgress(-1, deltaLog);
+                    deltaLog = "";
+                }
                 if(log.Contains("##*"))
                 {
                     break;
