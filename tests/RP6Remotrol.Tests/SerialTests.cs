@@ -77,7 +77,8 @@ namespace RP6Remotrol.Tests
                 gui.Click(gui.Main, "btnConnect");
                 string received = "";
                 bool running = true;
-                // Answers each command with its acknowledgement and a data block in one write.
+                // Answers each command with debug text, its acknowledgement and a data block in one
+                // write; the "/>" in the debug text ends no acknowledgement.
                 var robot = new Thread(() =>
                 {
                     while (running)
@@ -86,7 +87,7 @@ namespace RP6Remotrol.Tests
                         received += read;
                         foreach (Match command in Regex.Matches(read, @"#\d+[^*]*:(\d+)\*"))
                         {
-                            answer += "<OK|" + command.Groups[1].Value + "/>" + (command.Value.StartsWith("#9:1:") ? "[FIRMWARE]\nfirmware:1.0\nmodel:Peer\nfeatures:1\n[/FIRMWARE]\n" : "") + "[DATA]\nspeedl:5\n[/DATA]\n";
+                            answer += "[DEBUG]\nbumper />\n[/DEBUG]\n<OK|" + command.Groups[1].Value + "/>" + (command.Value.StartsWith("#9:1:") ? "[FIRMWARE]\nfirmware:1.0\nmodel:Peer\nfeatures:1\n[/FIRMWARE]\n" : "") + "[DATA]\nspeedl:5\n[/DATA]\n";
                         }
                         pty.Write(answer);
                         Thread.Sleep(50);

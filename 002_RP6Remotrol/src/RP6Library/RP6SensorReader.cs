@@ -205,9 +205,9 @@ namespace RP6Remotrol.RP6Library
             do
             {
                 OKStart = ReceivedText.IndexOf(RP6SensorReader.OKStartToken);
-                // This is the first "/>" anywhere in the buffer, not necessarily the one after
-                // OKStart; the loop relies on acknowledgments arriving in order.
-                OKEnd = ReceivedText.IndexOf(RP6SensorReader.OKEndToken);
+                // This is the first "/>" after OKStart; one earlier in the buffer, as in debug
+                // text, belongs to no acknowledgment.
+                OKEnd = ReceivedText.IndexOf(RP6SensorReader.OKEndToken, Math.Max(OKStart, 0));
 
                 if (OKStart >= 0 && OKEnd > 0)
                 {
@@ -218,8 +218,7 @@ namespace RP6Remotrol.RP6Library
 
                     string idString = ReceivedText.Substring(idEnd, idStart);
                     
-                    // IDs are at most two digits; the check runs after Substring, which throws if
-                    // "/>" lies before "<OK|".
+                    // IDs are at most two digits; the check runs after Substring.
                     if (idStart <= 2)
                     {
                         int id;
@@ -446,15 +445,14 @@ namespace RP6Remotrol.RP6Library
         /// </summary>
         private static bool CheckForFirmware(out int FirmwareEndIndex)
         {
-            // The start token is searched in the whole buffer. If a newer firmware block has
-            // started but not ended, the start lies after the end and the complete block is not
-            // parsed on this pass.
+            // The start token is searched only before the end token, so a newer firmware block
+            // that has started but not ended does not hide the complete one.
             FirmwareEndIndex = ReceivedText.LastIndexOf(FirmwareEndToken);
 
             if (FirmwareEndIndex > 0)
             {
 
-                int FirmwareStartIndex = ReceivedText.LastIndexOf(FirmwareStartToken);
+                int FirmwareStartIndex = ReceivedText.LastIndexOf(FirmwareStartToken, FirmwareEndIndex);
 
                 if (FirmwareStartIndex < FirmwareEndIndex && FirmwareStartIndex >= 0)
                 {
@@ -519,7 +517,7 @@ namespace RP6Remotrol.RP6Library
             if (ErrorEndIndex > 0)
             {
 
-                int FirmwareStartIndex = ReceivedText.LastIndexOf(ErrorStartToken);
+                int FirmwareStartIndex = ReceivedText.LastIndexOf(ErrorStartToken, ErrorEndIndex);
 
                 if (FirmwareStartIndex < ErrorEndIndex && FirmwareStartIndex >= 0)
                 {
@@ -546,7 +544,7 @@ namespace RP6Remotrol.RP6Library
             if (DebugEndIndex > 0)
             {
 
-                int DebugStartIndex = ReceivedText.LastIndexOf(DebugStartToken);
+                int DebugStartIndex = ReceivedText.LastIndexOf(DebugStartToken, DebugEndIndex);
 
                 if (DebugStartIndex < DebugEndIndex && DebugStartIndex >= 0)
                 {
