@@ -24,6 +24,8 @@ namespace RP6Remotrol
             // real elapsed time.
             timer.Interval = 1;
             timer.Enabled = true;
+            // The timer ends with its gauge, when the gauge's window closes.
+            gauge.Disposed += (sender, e) => timer.Dispose();
 
             ValuePerSecond = 50f;
 

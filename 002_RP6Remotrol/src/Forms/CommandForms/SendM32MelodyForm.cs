@@ -44,6 +44,7 @@ namespace RP6Remotrol.Forms.CommandForms
             }
 
             RP6Controler.ACKReceived += this.RP6Controler_ACKReceived;
+            this.FormClosed += (s, e) => RP6Controler.ACKReceived -= this.RP6Controler_ACKReceived;
 
             // With 3 tones, the first is sent here, each ACK advances the bar and sends the next,
             // and the third ACK fills the bar to 3.

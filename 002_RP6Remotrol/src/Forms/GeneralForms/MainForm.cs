@@ -2200,7 +2200,6 @@ namespace RP6Remotrol.Forms.GeneralForms
 
             LogFramework.AddLog("Firmware Received!");
 
-            lblProgramVersion.Text = RP6SensorReader.Version;
             lblModel.Text = RP6SensorReader.Model;
 
             // Firmware requests stop once the data has arrived; the feature-dependent buttons and
@@ -2501,8 +2500,7 @@ namespace RP6Remotrol.Forms.GeneralForms
             cbxSearchForTestVersion.Checked = UpdateSettings.Default.SearchForTestVersions;
             cbxUploadLogOnClose.Checked = LogSettings.Default.UploadLogOnClose;
             cbxLogLevel.Text = LogSettings.Default.LogLevel.ToString();
-            // Shows the running assembly's version. This overwrites the firmware version that may
-            // have been written into the same label.
+            // Shows the running assembly's version.
             lblProgramVersion.Text = AssemblyInformation.GetCallingAssemblyVersion();
         }
 

@@ -31,6 +31,7 @@ namespace RP6Remotrol.Forms.GeneralForms {
         }
 
         protected override void Dispose( bool disposing ) {
+            RP6SensorReader.RP6DebugReceived -= this.RP6SensorReader_RP6DebugReceived;
             if ( disposing && this.components != null ) {
                 this.components.Dispose();
             }
