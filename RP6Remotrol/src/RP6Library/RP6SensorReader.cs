@@ -213,13 +213,13 @@ namespace RP6Remotrol.RP6Library
                 {
                     // This is the number of characters between "<OK|" and "/>". Example:
                     // "<OK|12/>" at 0 gives 6 + 2 - 4 - 2 = 2.
-                    int idStart = OKEnd + RP6SensorReader.OKEndToken.Length - (OKStart + RP6SensorReader.OKStartToken.Length) - 2;
-                    int idEnd = (OKStart + RP6SensorReader.OKStartToken.Length);
+                    int idLength = OKEnd + RP6SensorReader.OKEndToken.Length - (OKStart + RP6SensorReader.OKStartToken.Length) - 2;
+                    int idStart = OKStart + RP6SensorReader.OKStartToken.Length;
 
-                    string idString = ReceivedText.Substring(idEnd, idStart);
+                    string idString = ReceivedText.Substring(idStart, idLength);
                     
                     // IDs are at most two digits; the check runs after Substring.
-                    if (idStart <= 2)
+                    if (idLength <= 2)
                     {
                         int id;
                         if (Int32.TryParse(idString, out id))
@@ -230,7 +230,7 @@ namespace RP6Remotrol.RP6Library
                             }
                             // Removes only this acknowledgment, so the next loop pass finds the
                             // following one.
-                            ReceivedText = ReceivedText.Remove(OKStart, RP6SensorReader.OKStartToken.Length + idStart + RP6SensorReader.OKEndToken.Length);
+                            ReceivedText = ReceivedText.Remove(OKStart, RP6SensorReader.OKStartToken.Length + idLength + RP6SensorReader.OKEndToken.Length);
                         }
                         else
                         {
@@ -517,13 +517,13 @@ namespace RP6Remotrol.RP6Library
             if (ErrorEndIndex > 0)
             {
 
-                int FirmwareStartIndex = ReceivedText.LastIndexOf(ErrorStartToken, ErrorEndIndex);
+                int ErrorStartIndex = ReceivedText.LastIndexOf(ErrorStartToken, ErrorEndIndex);
 
-                if (FirmwareStartIndex < ErrorEndIndex && FirmwareStartIndex >= 0)
+                if (ErrorStartIndex < ErrorEndIndex && ErrorStartIndex >= 0)
                 {
                     // The length subtracts the end token length, not the start token length, so
                     // the text may not end exactly at the end token.
-                    string ErrorString = ReceivedText.Substring(FirmwareStartIndex + ErrorStartToken.Length, ErrorEndIndex - FirmwareStartIndex - ErrorEndToken.Length);
+                    string ErrorString = ReceivedText.Substring(ErrorStartIndex + ErrorStartToken.Length, ErrorEndIndex - ErrorStartIndex - ErrorEndToken.Length);
                     ReceivedText = String.Empty;
                     ReadText = false;
                     if (ErrorReceived != null)
