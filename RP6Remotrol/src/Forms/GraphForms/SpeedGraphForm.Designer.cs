@@ -32,7 +32,7 @@ namespace RP6Remotrol.Forms.GraphForms {
             this.tbrScale.TabIndex = 0;
             this.tbrScale.TickStyle = System.Windows.Forms.TickStyle.Both;
             this.tbrScale.Value = 10;
-            this.tbrScale.Scroll += new System.EventHandler( this.trackBar1_Scroll );
+            this.tbrScale.Scroll += new System.EventHandler( this.tbrScale_Scroll );
             // 
             // pghSpeed
             // 

@@ -45,7 +45,7 @@ namespace RP6Remotrol.Forms.GraphForms {
             this.pghSpeed.AddLine( 3, Color.OrangeRed ).Thickness = 2;
         }
 
-        private void trackBar1_Scroll( object sender, EventArgs e ) {
+        private void tbrScale_Scroll( object sender, EventArgs e ) {
             // 24 units per trackbar step. The designer's Value 10 gives the initial 240, and
             // Minimum 1 gives 24.
             this.pghSpeed.MaxPeekMagnitude = 24 * this.tbrScale.Value;
