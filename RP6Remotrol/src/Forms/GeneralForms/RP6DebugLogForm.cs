@@ -23,10 +23,9 @@ namespace RP6Remotrol.Forms.GeneralForms {
         #region Methods
 
         /// <summary>
-        /// This does not empty the box. It reloads the box with whatever
-        /// RP6SensorReader.RP6DebugLog currently holds.
+        /// Reloads the box with whatever RP6SensorReader.RP6DebugLog currently holds.
         /// </summary>
-        private void ClearLog() {
+        private void ReloadLog() {
             this.tbxDebugLog.Text = RP6SensorReader.RP6DebugLog;
         }
 
@@ -41,14 +40,14 @@ namespace RP6Remotrol.Forms.GeneralForms {
         public override void ResetFeatureData() {
             base.ResetFeatureData();
 
-            // Invoke blocks until ClearLog has run on the UI thread. Returning afterwards keeps it
+            // Invoke blocks until ReloadLog has run on the UI thread. Returning afterwards keeps it
             // from running twice.
             if ( this.InvokeRequired ) {
-                this.Invoke( new Action( this.ClearLog ) );
+                this.Invoke( new Action( this.ReloadLog ) );
                 return;
             }
 
-            this.ClearLog();
+            this.ReloadLog();
         }
 
         private void RP6DebugLogForm_Load( object sender, EventArgs e ) {
