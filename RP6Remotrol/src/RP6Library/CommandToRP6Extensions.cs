@@ -10,7 +10,7 @@ namespace RP6Remotrol.RP6Library
         SetFeatureStatus = 6,
         SetStop = 7,
         SetConnectionSpeed = 8,
-        SetFimrwareSendStatus = 9,
+        SetFirmwareSendStatus = 9,
         SetACSPowerLevel = 10,
         StartTest = 11,
         /// <summary>

@@ -108,7 +108,7 @@ namespace RP6Remotrol.RP6Library
 
         public static void SetFirmwareSendStatus(bool enabled)
         {
-            Send(RP6CMDs.SetFimrwareSendStatus, false, enabled ? 1 : 0);
+            Send(RP6CMDs.SetFirmwareSendStatus, false, enabled ? 1 : 0);
         }
 
         public static void SetRP6ACSPowerLevel(int level)

@@ -238,7 +238,7 @@ namespace RP6Remotrol.RP6Library
                     if (p.Length != 1 || p[0] < 1 || p[0] > 50) return null;
                     TransfersPerSecond = p[0];
                     return string.Format("Verbindungsgeschwindigkeit: {0} Übertragungen/s", p[0]);
-                case RP6CMDs.SetFimrwareSendStatus:
+                case RP6CMDs.SetFirmwareSendStatus:
                     if (p.Length != 1) return null;
                     if (FirmwareSendStatus != (p[0] != 0))
                     {
