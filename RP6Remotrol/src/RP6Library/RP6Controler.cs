@@ -73,14 +73,14 @@ namespace RP6Remotrol.RP6Library
             Send(RP6CMDs.SetStop, false);
         }
 
-        public static void SetLEDs(int board, byte leds)
+        public static void SetLEDs(LEDCodes board, byte leds)
         {
-            Send(RP6CMDs.SetLED, false, board, leds);
+            Send(RP6CMDs.SetLED, false, (int)board, leds);
         }
 
-        public static void SetServoPosition(int board, int servo, int value)
+        public static void SetServoPosition(ServoCodes board, int servo, int value)
         {
-            Send(RP6CMDs.SetServo, false, board, servo, value);
+            Send(RP6CMDs.SetServo, false, (int)board, servo, value);
         }
 
         public static void SetBeep(BeepCodes board, int pitch, int length)

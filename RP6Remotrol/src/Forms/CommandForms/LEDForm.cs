@@ -73,8 +73,8 @@ namespace RP6Remotrol.Forms.CommandForms
                 LEDsRP6 &= (byte)~Convert.ToByte(((CheckBox)sender).Tag);
 
             // The whole mask is sent, not just the changed bit; the first argument selects the
-            // board (0, 1 or 2).
-            RP6Controler.SetLEDs(0, LEDsRP6);
+            // board.
+            RP6Controler.SetLEDs(LEDCodes.RP6, LEDsRP6);
         }
 
         private void cbxM32_CheckedChanged(object sender, EventArgs e)
@@ -84,7 +84,7 @@ namespace RP6Remotrol.Forms.CommandForms
             else
                 LEDsM32 &= (byte)~Convert.ToByte(((CheckBox)sender).Tag);
 
-            RP6Controler.SetLEDs(1, LEDsM32);
+            RP6Controler.SetLEDs(LEDCodes.M32, LEDsM32);
         }
 
         private void cbxM128_CheckedChanged(object sender, EventArgs e)
@@ -94,7 +94,7 @@ namespace RP6Remotrol.Forms.CommandForms
             else
                 LEDsM128 &= (byte)~Convert.ToByte(((CheckBox)sender).Tag);
 
-            RP6Controler.SetLEDs(2, LEDsM128);
+            RP6Controler.SetLEDs(LEDCodes.M128, LEDsM128);
         }
 
         /// <summary>

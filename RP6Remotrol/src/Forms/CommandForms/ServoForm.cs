@@ -19,10 +19,10 @@ namespace RP6Remotrol.Forms.CommandForms
         private int ServoNumber;
 
         /// <summary>
-        /// 0 selects the M32 board and 1 the M128 board. It picks both the SetServoPosition target
-        /// and the TmpValues slots.
+        /// The M32 or the M128 board. It picks both the SetServoPosition target and the TmpValues
+        /// slots.
         /// </summary>
-        private int controllerNumber;
+        private ServoCodes controllerNumber;
 
         #endregion
 
@@ -137,7 +137,7 @@ namespace RP6Remotrol.Forms.CommandForms
             this.SaveOldServoPos();
             // Both controller handlers derive this from rbtnM32, so they agree whichever runs
             // last.
-            this.controllerNumber = this.rbtnM32.Checked ? 0 : 1;
+            this.controllerNumber = this.rbtnM32.Checked ? ServoCodes.M32 : ServoCodes.M128;
             // Disables all eight servo buttons when M128 is chosen. rbtnM128_CheckedChanged then
             // re-enables only the first three.
             foreach (Control ctr in this.gbxServoNumber.Controls)
@@ -151,7 +151,7 @@ namespace RP6Remotrol.Forms.CommandForms
         private void rbtnM128_CheckedChanged(object sender, EventArgs e)
         {
             this.SaveOldServoPos();
-            this.controllerNumber = this.rbtnM32.Checked ? 0 : 1;
+            this.controllerNumber = this.rbtnM32.Checked ? ServoCodes.M32 : ServoCodes.M128;
             this.rbtnServo1.Enabled = this.rbtnServo2.Enabled = this.rbtnServo3.Enabled = this.rbtnM128.Checked;
             // A servo 4 to 8 selection has no M128 slot. Checking servo 1 moves ServoNumber to 0
             // and loads its position.
@@ -177,7 +177,7 @@ namespace RP6Remotrol.Forms.CommandForms
         /// </summary>
         private void SaveOldServoPos()
         {
-            if (this.controllerNumber == 0)
+            if (this.controllerNumber == ServoCodes.M32)
             {
                 switch (this.ServoNumber)
                 {
@@ -231,7 +231,7 @@ namespace RP6Remotrol.Forms.CommandForms
         /// </summary>
         private void RestoreNewServoPos()
         {
-            if (this.controllerNumber == 0)
+            if (this.controllerNumber == ServoCodes.M32)
             {
                 switch (this.ServoNumber)
                 {
