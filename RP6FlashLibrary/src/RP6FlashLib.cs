@@ -110,7 +110,7 @@ namespace RP6FlashLibrary {
           if (BoardType == BoardType.RP6Base) {
             DebugMessageMethod("Getting Battery-Values", 2, true);
 
-            WriteBytes((byte)0x95);
+            WriteBytes(0x95);
 
             int batLow = ReadByte();
             int batHigh = ReadByte();
@@ -612,7 +612,7 @@ namespace RP6FlashLibrary {
 
       for (int i = 0; i < byteCount; i++) {
         // Each byte becomes one char directly, so ASCII replies compare as text.
-        sB.Append(((char)ReadByte()).ToString());
+        sB.Append((char)ReadByte());
       }
 
       return sB.ToString();

@@ -50,7 +50,7 @@ namespace RP6Remotrol
                     float diffAbsolute = (diff < 0f) ? diff * -1f : diff;
 
                     long elapsedMilliseconds = performanceWatch.ElapsedMilliseconds;
-                    float freamToFream = ValuePerSecond * ((float)elapsedMilliseconds / 1000f);
+                    float freamToFream = ValuePerSecond * (elapsedMilliseconds / 1000f);
 
                     // ValuePerSecond cancels out, so the step is 2 × gap × seconds elapsed: a gap
                     // of 10 after 50 ms moves 1.

@@ -2433,7 +2433,7 @@ namespace RP6Remotrol.Forms.GeneralForms
                     // message.
                     if (tbxProgramLog.Text.Length > 5000)
                     {
-                        string txt = tbxProgramLog.Text.ToString();
+                        string txt = tbxProgramLog.Text;
                         tbxProgramLog.Clear();
                         tbxProgramLog.AppendText(txt.Substring(2500));
                     }

@@ -26,8 +26,8 @@ namespace RP6Remotrol.Forms.SensorForms
 
         private void DataTimer_Tick(object sender, EventArgs e)
         {
-            MicAnimBig.Value = (float)RP6SensorReader.Microphone;
-            MicAnimSmall.Value = (float)RP6SensorReader.Microphone;
+            MicAnimBig.Value = RP6SensorReader.Microphone;
+            MicAnimSmall.Value = RP6SensorReader.Microphone;
 
         }
     }
