@@ -538,17 +538,13 @@ namespace RP6FlashLibrary {
     private static int GetByteCRC(int oldValue, int newValue) {
       // One table-free CRC-16 step: the low byte is XORed with the data byte and mixed by shifts
       // of 4 and 3, and the old high byte moves down.
-      int temp = ((newValue & 0xff ^ oldValue & 0xff));
+      int temp = (newValue & 0xff) ^ (oldValue & 0xff);
 
-      newValue = (temp ^ temp << 4);
+      newValue = temp ^ (temp << 4);
 
-      int temp2 = (newValue & 0xff) << 8;
-
-      int temp3 = (oldValue >> 8) & 0xff;
-
-      return  (temp2 | temp3) ^
-              (newValue & 0xff) >> 4 ^
-              (newValue & 0xff) << 3;
+      return ((newValue & 0xff) << 8 | (oldValue >> 8) & 0xff) ^
+             (newValue & 0xff) >> 4 ^
+             (newValue & 0xff) << 3;
     }
     #endregion
 
