@@ -50,19 +50,19 @@ namespace RP6Remotrol
                     float diffAbsolute = (diff < 0f) ? diff * -1f : diff;
 
                     long elapsedMilliseconds = performanceWatch.ElapsedMilliseconds;
-                    float freamToFream = ValuePerSecond * (elapsedMilliseconds / 1000f);
+                    float frameToFrame = ValuePerSecond * (elapsedMilliseconds / 1000f);
 
                     // ValuePerSecond cancels out, so the step is 2 × gap × seconds elapsed: a gap
                     // of 10 after 50 ms moves 1.
                     float multiplier = 2f * diffAbsolute / ValuePerSecond;
-                    freamToFream *= multiplier;
+                    frameToFrame *= multiplier;
 
-                    if (diffAbsolute > freamToFream)
+                    if (diffAbsolute > frameToFrame)
                     {
                         if (diff <= 0)
-                            Gauge.Value += freamToFream;
+                            Gauge.Value += frameToFrame;
                         else
-                            Gauge.Value -= freamToFream;
+                            Gauge.Value -= frameToFrame;
                     }
                     else
                         Gauge.Value = desiredValue;

@@ -50,7 +50,7 @@ namespace RP6Remotrol.Forms.EmulatorForms {
             int index = 1;
             string ausgabe = string.Empty;
 
-            for (int counter = (int)Math.Pow(2f, count - 1), current = 1; current <= counter; current *= 2) {
+            for (int highestBit = (int)Math.Pow(2f, count - 1), current = 1; current <= highestBit; current *= 2) {
                 if ((leds & current) > 0) {
                     ausgabe += index + " ";
                 }
