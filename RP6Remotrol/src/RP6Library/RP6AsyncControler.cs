@@ -64,9 +64,7 @@ namespace RP6Remotrol.RP6Library {
             Logger.LogFramework.AddLog( string.Concat( "Starting Command, ID: ", cmd.ID ), false, Logger.LogType.Debug, 2 );
             ResetReceivedText();
 
-            for ( ;
-                ;
-            ) {
+            for ( ; ; ) {
                 // AbortTask is cleared here because EnqueueCommand spins until it is false before
                 // it starts the next worker.
                 if ( AbortTask ) {
