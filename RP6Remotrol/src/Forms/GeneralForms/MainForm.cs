@@ -2594,13 +2594,13 @@ namespace RP6Remotrol.Forms.GeneralForms
 
             if (pos >= 0)
             {
-                string text = cbxSingleTest.Text.Substring(0, pos);
-                LogFramework.AddLog("TestNum: {0}", new string[] { text }, loglevel: 2);
-                int result;
-                if (int.TryParse(text, out result))
+                string testNumText = cbxSingleTest.Text.Substring(0, pos);
+                LogFramework.AddLog("TestNum: {0}", new string[] { testNumText }, loglevel: 2);
+                int testNum;
+                if (int.TryParse(testNumText, out testNum))
                 {
-                    TestCodes tc = (TestCodes)(result - 1);
-                    bool showTestInfo;
+                    TestCodes tc = (TestCodes)(testNum - 1);
+                    bool confirmed;
 
                     if (TaskDialog.IsPlatformSupported)
                     {
@@ -2616,22 +2616,22 @@ namespace RP6Remotrol.Forms.GeneralForms
                         td.StandardButtons |= TaskDialogStandardButtons.Ok;
                         td.StandardButtons |= TaskDialogStandardButtons.Cancel;
 
-                        showTestInfo = td.Show() == TaskDialogResult.Ok;
+                        confirmed = td.Show() == TaskDialogResult.Ok;
                     }
                     else
                     {
-                        showTestInfo = MessageBox.Show("Bitte führen Sie die nachfolgenden Anweisungen aus,\r\num sicherzustellen, dass der Test korrekt interpretiert wird.\r\n\r\n" + TestInfos.GetTestInfoString(tc), "Test starten", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK;
+                        confirmed = MessageBox.Show("Bitte führen Sie die nachfolgenden Anweisungen aus,\r\num sicherzustellen, dass der Test korrekt interpretiert wird.\r\n\r\n" + TestInfos.GetTestInfoString(tc), "Test starten", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK;
                     }
 
-                    if (showTestInfo)
+                    if (confirmed)
                     {
                         TmpValues.Default.SelfTestRunning = true;
                         // The controls stay disabled until TestFinished clears SelfTestRunning, so
                         // only one test runs at a time.
                         btnStartSingleTest.Enabled = cbxSingleTest.Enabled = !TmpValues.Default.SelfTestRunning;
 
-                        LogFramework.AddLog("Parsed TestNum: {0}", new string[] { result.ToString() }, loglevel: 2);
-                        LogFramework.AddLog("Starting Selftest {0}", new string[] { result.ToString() });
+                        LogFramework.AddLog("Parsed TestNum: {0}", new string[] { testNum.ToString() }, loglevel: 2);
+                        LogFramework.AddLog("Starting Selftest {0}", new string[] { testNum.ToString() });
                         tbxSelfTestLog.AppendText("Starte Test...");
                         RP6SelfTest.StartTest(tc);
                     }
